@@ -1,0 +1,6 @@
+namespace HI.EntityView
+{
+    public class CurrentUserView
+    {
+    }
+}
