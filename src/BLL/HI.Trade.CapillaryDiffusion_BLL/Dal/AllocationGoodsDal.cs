@@ -20,8 +20,7 @@ select EmployeeTBL.Emp_ID As ID, EmployeeTBL.Emp_Code+'_'+EmployeeTBL.Emp_Postal
 Order By EmployeeTBL.Emp_Full_Name 
 ", 
 455, 1670, 50);
-            List<IDCodeTitleView> Data = cnn.Query<IDCodeTitleView>(srcSql).ToList();
-            return Data;
+            return cnn.Query<IDCodeTitleView>(srcSql).ToList();
         }
         public List<AllocationGoodsView> GetListVisitorGoods(long tafIdVisitor, SqlConnection cnn)
         {
@@ -32,8 +31,7 @@ select EmployeeTBL.Emp_Postal_Code from EmployeeTBL where EmployeeTBL.Emp_ID=@Em
             srcSql = @"
 select Convert(bit,0) as Selected, UserGoodsViewReceipt.* from UserGoodsViewReceipt where UserGoodsViewReceipt.INV_UserKey=@UserKey AND UserGoodsViewReceipt.Pro_Active=1 AND (UserGoodsViewReceipt.SetID is null OR UserGoodsViewReceipt.SetID<=0)
 ";
-            List<AllocationGoodsView> Data = cnn.Query<AllocationGoodsView>(srcSql, new { UserKey = Emp_Postal_Code }).ToList();
-            return Data;
+            return cnn.Query<AllocationGoodsView>(srcSql, new { UserKey = Emp_Postal_Code }).ToList();
         }
     }
 
